@@ -1,0 +1,39 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Xamarin.Forms;
+
+namespace RoosterNews
+{
+	public class EntertainmentViewModel : BaseViewModel
+	{
+
+		private List<sources> _Sourcelist = new List<sources>();
+
+		/// <summary>
+		/// Loads in the constructor and blocks until the request completes; failures propagate out
+		/// of the constructor.
+		/// </summary>
+		public EntertainmentViewModel()
+		{		
+			GetData();
+
+
+		}
+
+		private void GetData()
+		{
+			Utilities DATA = new Utilities(RN_Constants.GetSource(RN_Constants.category.entertainment.ToString()));
+			var returnView = Task.Run(DATA.sendRequest).Result;
+			// A non-success reply yields null, so ToString throws.
+			var tempDATA = JsonConvert.DeserializeObject<ReplyData>(returnView.ToString());
+			Sourcelist = tempDATA.sources;
+		}
+
+		public List<sources> Sourcelist
+		{
+			get { return _Sourcelist; }
+			set { _Sourcelist = value; RaisePropertyChanged("Sourcelist"); }
+		}
+	}
+}
