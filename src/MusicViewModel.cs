@@ -11,11 +11,12 @@ namespace RoosterNews
 		private List<sources> _Sourcelist = new List<sources>();
 
 		/// <summary>
-		/// Unlike the other category view models, the constructor does not call GetData, so
-		/// Sourcelist stays empty.
+		/// Loads in the constructor and blocks until the request completes; failures propagate out
+		/// of the constructor.
 		/// </summary>
 		public MusicViewModel()
 		{
+			GetData();
 		}
 
 		private void GetData()

@@ -7,9 +7,11 @@ namespace RoosterNews
 		/// </summary>
 		public const string api_key = "YOUR_NEWSAPI_KEY";
 
-		public const string SourceURL = "https://newsapi.org/v1/sources?";
+		static readonly string BaseURL = System.Environment.GetEnvironmentVariable("NEWS_URL") ?? "https://newsapi.org/v1/";
 
-		public const string ArticleURL = "https://newsapi.org/v1/articles?";
+		public static readonly string SourceURL = BaseURL + "sources?";
+
+		public static readonly string ArticleURL = BaseURL + "articles?";
 
 
 		public static string GetSource(string cat)

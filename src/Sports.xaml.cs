@@ -24,7 +24,7 @@ namespace RoosterNews
 				var results = Task.Run (() => u.sendRequest ()).Result;
 				ArticlesViewModel.instance.rnarticle = JsonConvert.DeserializeObject<RN_Articles>(results.ToString());
 				ArticlesViewModel.instance.ArticleList = ArticlesViewModel.instance.rnarticle.articles;
-				ArticlesViewModel.instance.ArticleTitle = "Source - " + value.name;
+				ArticlesViewModel.instance.ArticleTitle = "Sports - " + value.name;
 				LV.SelectedItem = null;
 			}catch(Exception ex){
 				DisplayAlert (null, "Error Fetching Data", "Ok");

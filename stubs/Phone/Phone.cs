@@ -1,0 +1,66 @@
+// Stand-in for the phone and its Xamarin.Forms platform, which can't run here: it sets up the
+// services that a platform's Forms.Init gives, starts the app as LoadApplication does, draws the
+// page on top of the navigation stack as text and passes on taps, the back button and alerts.
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace RoosterNews
+{
+	public static class Phone
+	{
+		public static App Start(TextWriter screen)
+		{
+			Device.PlatformServices = new PhoneServices();
+			DependencyService.Register<ISystemResourcesProvider, PhoneResources>();
+			MessagingCenter.Subscribe<Page, AlertArguments>(screen, Page.AlertSignalName, (page, alert) =>
+			{
+				screen.WriteLine("Alert: " + alert.Title + " | " + alert.Message + " | [" + alert.Cancel + "]");
+				alert.SetResult(false);
+			});
+			return new App();
+		}
+
+		public static Page Top()
+		{
+			return App.Instance.MainPage.Navigation.NavigationStack.Last();
+		}
+
+		public static List<TextCell> Rows(Page page)
+		{
+			var list = (page as ContentPage)?.Content as ListView;
+			return list == null ? new List<TextCell>() : list.TemplatedItems.Cast<TextCell>().ToList();
+		}
+
+		public static void Show(TextWriter screen)
+		{
+			var page = Top();
+			page.IsPlatformEnabled = true;
+			screen.WriteLine("== " + page.Title);
+			var rows = Rows(page);
+			for (int i = 0; i < rows.Count; i++)
+			{
+				screen.WriteLine((i + 1) + ". " + rows[i].Text + (string.IsNullOrEmpty(rows[i].Detail) ? "" : " - " + rows[i].Detail));
+			}
+		}
+
+		public static void Tap(int row)
+		{
+			var list = (Top() as ContentPage)?.Content as ListView;
+			if (list != null && row >= 1 && row <= list.TemplatedItems.Count)
+			{
+				list.NotifyRowTapped(row - 1, null);
+			}
+		}
+
+		public static void Back()
+		{
+			if (App.Instance.DoBack())
+			{
+				App.Instance.MainPage.Navigation.PopAsync();
+			}
+		}
+	}
+}
