@@ -28,9 +28,14 @@ namespace RoosterNews
 			return App.Instance.MainPage.Navigation.NavigationStack.Last();
 		}
 
+		static ListView List(Page page)
+		{
+			return (page as ContentPage)?.Content as ListView;
+		}
+
 		public static List<TextCell> Rows(Page page)
 		{
-			var list = (page as ContentPage)?.Content as ListView;
+			var list = List(page);
 			return list == null ? new List<TextCell>() : list.TemplatedItems.Cast<TextCell>().ToList();
 		}
 
@@ -48,7 +53,7 @@ namespace RoosterNews
 
 		public static void Tap(int row)
 		{
-			var list = (Top() as ContentPage)?.Content as ListView;
+			var list = List(Top());
 			if (list != null && row >= 1 && row <= list.TemplatedItems.Count)
 			{
 				list.NotifyRowTapped(row - 1, null);
