@@ -13,18 +13,18 @@ namespace RoosterNews
 		{
 			InitializeComponent ();
 		}
-		void Handle_ItemTapped(object sender, Xamarin.Forms.ItemTappedEventArgs e)
+		async void Handle_ItemTapped(object sender, Xamarin.Forms.ItemTappedEventArgs e)
 		{
 			try{
 				sources value = e.Item as sources;
-				Navigation.PushAsync(new Articles());
 				var u = new Utilities (RN_Constants.GetArticle (value.id));
 				// Waits for the request. A failure here, or in parsing below, is handled by the
 				// catch and shows the alert.
-				var results = Task.Run (() => u.sendRequest ()).Result;
+				var results = await Task.Run (() => u.sendRequest ());
 				ArticlesViewModel.instance.rnarticle = JsonConvert.DeserializeObject<RN_Articles>(results.ToString());
 				ArticlesViewModel.instance.ArticleList = ArticlesViewModel.instance.rnarticle.articles;
 				ArticlesViewModel.instance.ArticleTitle = "Entertainment - " + value.name;
+				Navigation.PushAsync(new Articles());
 				// Clears the tapped row's highlight.
 				LV.SelectedItem = null;
 			}catch(Exception ex){

@@ -17,18 +17,17 @@ namespace RoosterNews
 		/// Handles a tap on a source row. ArticlesViewModel.instance gets the parsed articles and a
 		/// "Gaming - " title.
 		/// </summary>
-		void Handle_ItemTapped(object sender, Xamarin.Forms.ItemTappedEventArgs e)
+		async void Handle_ItemTapped(object sender, Xamarin.Forms.ItemTappedEventArgs e)
 		{
 			try{
 				sources value = e.Item as sources;
-				// Pushed before the fetch, so this page is on the stack even when the alert
-				// appears.
-				Navigation.PushAsync(new Articles());
 				var u = new Utilities (RN_Constants.GetArticle (value.id));
-				var results = Task.Run (() => u.sendRequest ()).Result;
+				var results = await Task.Run (() => u.sendRequest ());
 				ArticlesViewModel.instance.rnarticle = JsonConvert.DeserializeObject<RN_Articles>(results.ToString());
 				ArticlesViewModel.instance.ArticleList = ArticlesViewModel.instance.rnarticle.articles;
 				ArticlesViewModel.instance.ArticleTitle = "Gaming - " + value.name;
+				// Pushed after the fetch, so a failed one leaves this page on top with the alert.
+				Navigation.PushAsync(new Articles());
 				LV.SelectedItem = null;
 			}catch(Exception ex){
 				DisplayAlert (null, "Error Fetching Data", "Ok");

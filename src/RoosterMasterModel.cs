@@ -18,7 +18,7 @@ namespace RoosterNews
 			set
 			{
 				_Image = value;
-				RaisePropertyChanged("Image");
+				RaisePropertyChanged("theImage");
 			}
 		}
 
@@ -28,7 +28,7 @@ namespace RoosterNews
 			set
 			{
 				_Title = value;
-				RaisePropertyChanged("Title");
+				RaisePropertyChanged("theTitle");
 			}
 		}
 	}

@@ -13,18 +13,18 @@ namespace RoosterNews
 		{
 			InitializeComponent ();
 		}
-		void Handle_ItemTapped(object sender, Xamarin.Forms.ItemTappedEventArgs e)
+		async void Handle_ItemTapped(object sender, Xamarin.Forms.ItemTappedEventArgs e)
 		{
-			// Pushes Articles, fetches by source id, then fills ArticlesViewModel.instance. Any
+			// Fetches by source id, fills ArticlesViewModel.instance, then pushes Articles. Any
 			// exception shows the alert.
 			try{
 				sources value = e.Item as sources;
-				Navigation.PushAsync(new Articles());
 				var u = new Utilities (RN_Constants.GetArticle (value.id));
-				var results = Task.Run (() => u.sendRequest ()).Result;
+				var results = await Task.Run (() => u.sendRequest ());
 				ArticlesViewModel.instance.rnarticle = JsonConvert.DeserializeObject<RN_Articles>(results.ToString());
 				ArticlesViewModel.instance.ArticleList = ArticlesViewModel.instance.rnarticle.articles;
 				ArticlesViewModel.instance.ArticleTitle = "Sports - " + value.name;
+				Navigation.PushAsync(new Articles());
 				LV.SelectedItem = null;
 			}catch(Exception ex){
 				DisplayAlert (null, "Error Fetching Data", "Ok");

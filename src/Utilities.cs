@@ -25,9 +25,9 @@ namespace RoosterNews
 		/// </summary>
 		public async Task<string> sendRequest()
 		{
-			// A new client is created on every request and never disposed.
-			HttpClient client = new HttpClient();
-			HttpResponseMessage response = await client.GetAsync(new System.Uri(_url));
+			// A new client is created on every request and disposed with its response.
+			using HttpClient client = new HttpClient();
+			using HttpResponseMessage response = await client.GetAsync(new System.Uri(_url));
 
 			string result = null;
 			if (response.IsSuccessStatusCode)

@@ -93,13 +93,26 @@ namespace RoosterNews.Tests
 		}
 
 		[Fact]
-		public void Source_that_the_service_does_not_hold_shows_the_error_alert()
+		public void Source_tap_keeps_the_page_working_until_its_articles_arrive()
 		{
 			Phone.Tap(1);
-			Phone.Show(_screen);
-			((GeneralViewModel)Phone.Top().BindingContext).Sourcelist[0].id = "no-such-source";
+			Phone.Tap(1, false);
+			Assert.IsType<General>(Phone.Top());
+			Phone.Wait();
+			Assert.IsType<Articles>(Phone.Top());
+		}
+
+		[Fact]
+		public void Source_that_the_service_does_not_hold_shows_the_error_alert_and_no_articles()
+		{
 			Phone.Tap(1);
+			Phone.Tap(1);
+			Phone.Back();
+			Phone.Show(_screen);
+			((GeneralViewModel)Phone.Top().BindingContext).Sourcelist[1].id = "no-such-source";
+			Phone.Tap(2);
 			Assert.Contains("Alert:  | Error Fetching Data | [Ok]", _screen.ToString());
+			Assert.IsType<General>(Phone.Top());
 		}
 
 		[Fact]

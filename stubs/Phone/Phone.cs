@@ -1,6 +1,7 @@
 // Stand-in for the phone and its Xamarin.Forms platform, which can't run here: it sets up the
 // services that a platform's Forms.Init gives, starts the app as LoadApplication does, draws the
 // page on top of the navigation stack as text and passes on taps, the back button and alerts.
+// Taps run on its main thread, where what the app awaits comes back.
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -11,6 +12,8 @@ namespace RoosterNews
 {
 	public static class Phone
 	{
+		static readonly MainThread Main = new MainThread();
+
 		public static App Start(TextWriter screen)
 		{
 			Device.PlatformServices = new PhoneServices();
@@ -51,13 +54,22 @@ namespace RoosterNews
 			}
 		}
 
-		public static void Tap(int row)
+		/// <summary>
+		/// Taps a row on the main thread. Unless told not to wait, it returns once what the tap
+		/// started has finished.
+		/// </summary>
+		public static void Tap(int row, bool wait = true)
 		{
 			var list = List(Top());
 			if (list != null && row >= 1 && row <= list.TemplatedItems.Count)
 			{
-				list.NotifyRowTapped(row - 1, null);
+				Main.Run(() => list.NotifyRowTapped(row - 1, null), wait);
 			}
+		}
+
+		public static void Wait()
+		{
+			Main.Run(() => { }, true);
 		}
 
 		public static void Back()

@@ -1,6 +1,7 @@
 // The stand-in phone's platform services for Xamarin.Forms, each in its plainest working form:
 // one thread, no native views, files under the user's local application data.
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Net.Http;
 using System.Reflection;
@@ -89,5 +90,37 @@ namespace RoosterNews
 	class PhoneResources : ISystemResourcesProvider
 	{
 		public IResourceDictionary GetSystemResources() => new ResourceDictionary();
+	}
+
+	/// <summary>
+	/// The phone's main thread: work posted back to it, as after an await, runs in order, and
+	/// Run waits until the app's async handlers have finished.
+	/// </summary>
+	class MainThread : SynchronizationContext
+	{
+		readonly BlockingCollection<Action> _work = new BlockingCollection<Action>();
+		int _handlers;
+
+		public override void Post(SendOrPostCallback d, object state) => _work.Add(() => d(state));
+
+		public override void OperationStarted() => Interlocked.Increment(ref _handlers);
+
+		public override void OperationCompleted()
+		{
+			Interlocked.Decrement(ref _handlers);
+			_work.Add(() => { });
+		}
+
+		public void Run(Action action, bool wait)
+		{
+			var previous = Current;
+			SetSynchronizationContext(this);
+			action();
+			while (wait && (Volatile.Read(ref _handlers) > 0 || _work.Count > 0))
+			{
+				_work.Take()();
+			}
+			SetSynchronizationContext(previous);
+		}
 	}
 }
