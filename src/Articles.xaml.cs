@@ -5,7 +5,7 @@ namespace RoosterNews
 	public partial class Articles : ContentPage
 	{
 		/// <summary>
-		/// Bound to the shared ArticlesViewModel.instance, which the category pages fill after
+		/// Bound to the shared ArticlesViewModel.instance, which the category pages fill before
 		/// pushing this page.
 		/// </summary>
 		public Articles ()
