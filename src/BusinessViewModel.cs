@@ -23,11 +23,11 @@ namespace RoosterNews
 
 		private void GetData()
 		{
-			Utilities DATA = new Utilities(RN_Constants.GetSource(RN_Constants.category.business.ToString()));
-			var returnView = Task.Run(DATA.sendRequest).Result;
+			Utilities Utils = new Utilities(RN_Constants.GetSource(RN_Constants.category.business.ToString()));
+			var response = Task.Run(Utils.sendRequest).Result;
 			// A non-success reply yields null, so ToString throws.
-			var tempDATA = JsonConvert.DeserializeObject<ReplyData>(returnView.ToString());
-			Sourcelist = tempDATA.sources;
+			var JSONData = JsonConvert.DeserializeObject<ReplyData>(response.ToString());
+			Sourcelist = JSONData.sources;
 		}
 
 		public List<sources> Sourcelist

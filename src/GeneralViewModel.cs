@@ -27,11 +27,11 @@ namespace RoosterNews
 			// Refresh is set and cleared within the same blocking call; if the fetch throws, it
 			// stays true.
 			Refresh = true;
-			Utilities DATA = new Utilities(RN_Constants.GetSource(RN_Constants.category.general.ToString()));
-			var returnView = Task.Run(DATA.sendRequest).Result;
+			Utilities Utils = new Utilities(RN_Constants.GetSource(RN_Constants.category.general.ToString()));
+			var response = Task.Run(Utils.sendRequest).Result;
 			// A null result, from a non-success status, makes ToString throw here.
-			var tempDATA = JsonConvert.DeserializeObject<ReplyData>(returnView.ToString());
-			Sourcelist = tempDATA.sources;
+			var JSONData = JsonConvert.DeserializeObject<ReplyData>(response.ToString());
+			Sourcelist = JSONData.sources;
 			Refresh = false;
 		}
 

@@ -17,8 +17,8 @@ namespace RoosterNews
         {
 			// The enum name is passed as the category text, so it must match the service's
 			// category spelling.
-			var theData = RN_Constants.GetSource(RN_Constants.category.politics.ToString());
-			var Utils = new Utilities(theData);
+			var url = RN_Constants.GetSource(RN_Constants.category.politics.ToString());
+			var Utils = new Utilities(url);
 			// The constructor waits here until the request finishes, so the view model is only
 			// usable once the sources are loaded.
 			var response = Task.Run(() => Utils.sendRequest()).Result;

@@ -18,8 +18,8 @@ namespace RoosterNews
 		{
 			// Enum names cannot hold hyphens, so science_and_nature becomes "science-and-nature"
 			// before it is sent.
-			var theData = RN_Constants.GetSource(RN_Constants.category.science_and_nature.ToString().Replace("_","-"));
-			var Utils = new Utilities(theData);
+			var url = RN_Constants.GetSource(RN_Constants.category.science_and_nature.ToString().Replace("_","-"));
+			var Utils = new Utilities(url);
 			// This blocks the constructor until the response arrives.
 			var response = Task.Run(() => Utils.sendRequest()).Result;
 

@@ -16,8 +16,8 @@ namespace RoosterNews
 		private void GetData()
 		{
 			// The category text is the enum name "sport", not the menu title "Sports".
-			var theData = RN_Constants.GetSource(RN_Constants.category.sport.ToString());
-			var Utils = new Utilities(theData);
+			var url = RN_Constants.GetSource(RN_Constants.category.sport.ToString());
+			var Utils = new Utilities(url);
 			// The constructor waits for the response before it returns.
 			var response = Task.Run(() => Utils.sendRequest()).Result;
 

@@ -16,8 +16,8 @@ namespace RoosterNews
 		private void GetData()
 		{
 			// The enum name is sent as the category text, so renaming it changes the request.
-			var theData = RN_Constants.GetSource(RN_Constants.category.technology.ToString());
-			var Utils = new Utilities(theData);
+			var url = RN_Constants.GetSource(RN_Constants.category.technology.ToString());
+			var Utils = new Utilities(url);
 			// The constructor blocks until the response arrives.
 			var response = Task.Run(() => Utils.sendRequest()).Result;
 
