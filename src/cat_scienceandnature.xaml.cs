@@ -23,13 +23,13 @@ namespace RoosterNews
         {
             try
             {
-                var list = e.Item as sources;
-				Utilities DATA = new Utilities(RN_Constants.GetArticle(list.id));
+                var value = e.Item as sources;
+				Utilities u = new Utilities(RN_Constants.GetArticle(value.id));
 				// Awaited, so the UI thread is free until the request finishes.
-				var returnView = await Task.Run(DATA.sendRequest);
-				ArticlesViewModel.instance.rnarticle = JsonConvert.DeserializeObject<RN_Articles>(returnView.ToString());
+				var results = await Task.Run(u.sendRequest);
+				ArticlesViewModel.instance.rnarticle = JsonConvert.DeserializeObject<RN_Articles>(results.ToString());
 				ArticlesViewModel.instance.ArticleList = ArticlesViewModel.instance.rnarticle.articles;
-				ArticlesViewModel.instance.ArticleTitle = "Science and Nature - " + list.name;
+				ArticlesViewModel.instance.ArticleTitle = "Science and Nature - " + value.name;
 				// Not awaited; the page is pushed once its data is filled through the shared view
 				// model.
 				Navigation.PushAsync(new Articles());
